@@ -422,6 +422,10 @@ namespace ShortcutsOnCategories
 		private void ListBox1_SelectedIndexChanged(Object sender, EventArgs e)
 		{
 			
+			// With no entry selected, removing and adding entries below reassigns none of them
+			// (Mono reports a moved selection with the entry that was selected before).
+			CheckedListBox1.ClearSelected();
+			
 			if (ListBox1.SelectedIndex + 1 > MyCountCategoryDefault)
 			{
 				Udalit_kategoriu.Enabled = true;
@@ -574,7 +578,7 @@ namespace ShortcutsOnCategories
 							// An existing Desktop.ini is deleted first because a hidden, system
 							// file can block File.Create from replacing it.
 							if (My.MyProject.Computer.FileSystem.FileExists(PathDINI + DIniF))
-								My.MyProject.Computer.FileSystem.DeleteFile(PathDINI + DIniF, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.DeletePermanently);
+								My.MyProject.Computer.FileSystem.DeleteFile(PathDINI + DIniF);
 							System.IO.FileStream FLP = File.Create(PathDINI + DIniF);
 							FLP.Close();
 							
@@ -619,7 +623,7 @@ namespace ShortcutsOnCategories
 					
 					// When the moved item is itself a category folder, its Desktop.ini is removed
 					// once no subfolders remain, and the folder is removed once it is empty.
-					if (ListBox1.FindString(Categories[MyJ, 0]) > -1)
+					if (Categories[MyJ, 0] != null && ListBox1.FindString(Categories[MyJ, 0]) > -1)
 					{
 						string MyCategory = FileSystem.Dir(Categories[MyJ, 1] + Categories[MyJ, 0] + "\\", FileAttribute.Directory);
 						if (Operators.CompareString(MyCategory, null, false) == 0 & My.MyProject.Computer.FileSystem.FileExists(Categories[MyJ, 1] + Categories[MyJ, 0] + "\\Desktop.ini"))

@@ -113,6 +113,56 @@ namespace ShortcutsOnCategories.Tests
 		}
 
 		[Fact]
+		public void SelectingACategoryChecksItsEntriesAndCheckingSetsTheirTarget()
+		{
+			Make(Common, "a.lnk", "Графика/b.lnk");
+			Start();
+			Check("a.lnk", true);
+
+			Select("Графика");
+			Assert.Equal(new[] { "b.lnk" }, Entries());
+			Assert.True(Checked("b.lnk"));
+			Check("b.lnk", false);
+			Assert.Equal("Офисные", Target("a.lnk", Common));
+			Assert.Equal("", Target("b.lnk", Common));
+
+			Select("Офисные");
+			Assert.True(Checked("a.lnk"));
+			Assert.False(Checked("b.lnk"));
+		}
+
+		[Fact]
+		public void VipolnitMovesEntriesIntoTheCategoryFolderUnderTheirRoot()
+		{
+			Make(Common, "one.lnk", "Dir1/inner.lnk", "Графика/b.lnk");
+			Make(User, "two.lnk");
+			Registry.CurrentUser.CreateSubKey(MenuOrder).SetValue("Order", new byte[] { 1 });
+			Start();
+			Select("Разное");
+			Check("one.lnk", true);
+			Check("Dir1", true);
+			Check("two.lnk", true);
+			Select("Графика");
+			Check("b.lnk", false);
+			Find<CheckBox>("CheckBox1").Checked = true;
+
+			List<string> said = Answer("Yes", "OK");
+			Find<Button>("Vypolnit").PerformClick();
+
+			Assert.Equal("Выполнено", said.Last());
+			Assert.True(form.IsDisposed || !form.Visible);
+			Assert.True(File.Exists(Path.Combine(Common, "Разное", "one.lnk")));
+			Assert.True(File.Exists(Path.Combine(Common, "Разное", "Dir1", "inner.lnk")));
+			Assert.True(File.Exists(Path.Combine(User, "Разное", "two.lnk")));
+			Assert.True(File.Exists(Path.Combine(Common, "Разное", "Desktop.ini")));
+			Assert.True(File.Exists(Path.Combine(User, "Разное", "Desktop.ini")));
+			Assert.False(File.Exists(Path.Combine(Common, "one.lnk")));
+			Assert.True(File.Exists(Path.Combine(Common, "b.lnk")));
+			Assert.False(Directory.Exists(Path.Combine(Common, "Графика")));
+			Assert.Null(Registry.CurrentUser.OpenSubKey(MenuOrder).GetValue("Order"));
+		}
+
+		[Fact]
 		public void ClosingKeepsTheUserCategoriesForTheNextStart()
 		{
 			form = new Form1();
