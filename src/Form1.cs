@@ -389,10 +389,10 @@ namespace ShortcutsOnCategories
 						}
 					}
 					
-					// The new name is inserted above the old entry, and the old entry, still the
-					// selected item, is removed, so the category keeps its position.
+					// The new name is inserted above the old entry, and the old entry, kept in Cat1,
+					// is removed, so the category keeps its position.
 					ListBox1.Items.Insert(ListBox1.SelectedIndex, Category);
-					ListBox1.Items.Remove(RuntimeHelpers.GetObjectValue(ListBox1.SelectedItem));
+					ListBox1.Items.Remove(Cat1);
 					
 					for (MyK = 0; MyK <= 3; MyK = MyK + 1)
 					{

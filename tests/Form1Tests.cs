@@ -163,6 +163,60 @@ namespace ShortcutsOnCategories.Tests
 		}
 
 		[Fact]
+		public void AddingACategoryKeepsItAndRefusesTooLongOrExistingNames()
+		{
+			Start();
+
+			Answer("Проекты");
+			Find<Button>("Dobavit_kategoriu").PerformClick();
+			Assert.Equal("Проекты", Find<ListBox>("ListBox1").SelectedItem);
+			Assert.Contains("Проекты", File.ReadAllText(Ini));
+
+			List<string> said = Answer(new string('Я', 41), "OK", "Графика", "OK");
+			Find<Button>("Dobavit_kategoriu").PerformClick();
+			Find<Button>("Dobavit_kategoriu").PerformClick();
+			Assert.Equal(new[] { "Введите новую категорию", "Не рекомендуется название категории более 40 символов", "Введите новую категорию", "Категория \"Графика\" уже существует" }, said);
+			Assert.Equal(11, Categories().Count);
+		}
+
+		[Fact]
+		public void RenamingACategoryRenamesItsFolderInPlace()
+		{
+			Make(Common, "a.lnk", "Work/w.lnk");
+			Start("Work", "Home");
+			Select("Work");
+
+			Answer("Job");
+			Find<Button>("IzmenitImyCategiry").PerformClick();
+
+			Assert.True(File.Exists(Path.Combine(Common, "Job", "w.lnk")));
+			Assert.False(Directory.Exists(Path.Combine(Common, "Work")));
+			Assert.False(Directory.Exists(Path.Combine(User, "Job")));
+			Assert.Equal(new[] { "Job", "Home" }, Categories().Skip(10));
+			Assert.Equal("Job", Find<ListBox>("ListBox1").SelectedItem);
+			Assert.True(Checked("w.lnk"));
+			Assert.False(Checked("a.lnk"));
+		}
+
+		[Fact]
+		public void DeletingACategorySendsItsEntriesBackToTheRoot()
+		{
+			Make(Common, "Work/w.lnk");
+			Start("Work");
+			Select("Офисные");
+			Assert.False(Find<Button>("Udalit_kategoriu").Enabled);
+
+			Select("Work");
+			Answer("Yes", "Yes", "OK");
+			Find<Button>("Udalit_kategoriu").PerformClick();
+			Assert.DoesNotContain("Work", Categories());
+			Assert.Equal(10, Categories().Count);
+
+			Find<Button>("Vypolnit").PerformClick();
+			Assert.True(File.Exists(Path.Combine(Common, "w.lnk")));
+		}
+
+		[Fact]
 		public void ClosingKeepsTheUserCategoriesForTheNextStart()
 		{
 			form = new Form1();
