@@ -36,12 +36,11 @@ namespace ShortcutsOnCategories.Tests
 			form?.Dispose();
 		}
 
-		Form1 Start(params string[] userCategories)
+		void Start(params string[] userCategories)
 		{
 			File.WriteAllLines(Ini, userCategories);
 			form = new Form1();
 			form.Show();
-			return form;
 		}
 
 		static void Make(string root, params string[] files)
@@ -82,6 +81,7 @@ namespace ShortcutsOnCategories.Tests
 
 		// Answers the dialogs that the next action opens, in turn, and keeps what each said: an
 		// InputBox gets the answer typed and OK, a message box the button that the answer names.
+		// Mono's MessageBox keeps its text in msgbox_text; an InputBox shows it in a Label.
 		List<string> Answer(params string[] answers)
 		{
 			var said = new List<string>();
