@@ -158,7 +158,7 @@ namespace ShortcutsOnCategories
 			//
 			//HelpProvider1
 			//
-			this.HelpProvider1.HelpNamespace = "System.Diagnostics.Process.Start(MyPath(2) & \"Shortcut On Categories\\ShOC.chm\"";
+			this.HelpProvider1.HelpNamespace = My.MyProject.Computer.FileSystem.SpecialDirectories.ProgramFiles + "\\Shortcut On Categories\\ShOC.chm";
 			this.HelpProvider1.Tag = "1";
 			//
 			//LinkLabel1

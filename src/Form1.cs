@@ -225,7 +225,7 @@ namespace ShortcutsOnCategories
 							// adds only names not already shown, so a name found in both roots
 							// shows once but keeps a row for each root.
 							case 1:
-								if (CheckedListBox1.FindString(MyAUF) < 0)
+								if (CheckedListBox1.FindStringExact(MyAUF) < 0)
 								{
 									CheckedListBox1.Items.Add(MyAUF);
 								}
@@ -267,9 +267,8 @@ namespace ShortcutsOnCategories
 			
 			Category = "";
 			Category = Strings.Trim(Interaction.InputBox("Введите новую категорию", "Категория", Category, -1, -1));
-			// FindString matches by prefix and returns 0 for the first preset, so a name that is a
-			// prefix of the first preset's name, or of no category name, passes as new.
-			if (ListBox1.FindString(Category) < 1)
+			// A name already in the list, in any letter case, is refused as existing.
+			if (ListBox1.FindStringExact(Category) < 0)
 			{
 				// Longer names are refused with a warning instead of being added.
 				if (Strings.Len(Category) > CategorySize)
@@ -366,16 +365,25 @@ namespace ShortcutsOnCategories
 			{
 				
 				Cat1 = System.Convert.ToString(ListBox1.SelectedItem);
-				if (ListBox1.FindString(Category) < 1)
+				if (ListBox1.FindStringExact(Category) < 0)
 				{
 					
 					// The category folder is renamed under both the common and the user menu roots
 					// where it exists, before the rows in Categories are relabelled.
-					if (My.MyProject.Computer.FileSystem.DirectoryExists(System.Convert.ToString(MyPath[0] + ListBox1.SelectedItem)))
-						My.MyProject.Computer.FileSystem.RenameDirectory(System.Convert.ToString(MyPath[0] + ListBox1.SelectedItem), Category);
-					
-					if (My.MyProject.Computer.FileSystem.DirectoryExists(System.Convert.ToString(MyPath[1] + ListBox1.SelectedItem)))
-						My.MyProject.Computer.FileSystem.RenameDirectory(System.Convert.ToString(MyPath[1] + ListBox1.SelectedItem), Category);
+					// When a folder can't take the new name, the error is shown and the category keeps its name.
+					try
+					{
+						if (My.MyProject.Computer.FileSystem.DirectoryExists(System.Convert.ToString(MyPath[0] + ListBox1.SelectedItem)))
+							My.MyProject.Computer.FileSystem.RenameDirectory(System.Convert.ToString(MyPath[0] + ListBox1.SelectedItem), Category);
+						
+						if (My.MyProject.Computer.FileSystem.DirectoryExists(System.Convert.ToString(MyPath[1] + ListBox1.SelectedItem)))
+							My.MyProject.Computer.FileSystem.RenameDirectory(System.Convert.ToString(MyPath[1] + ListBox1.SelectedItem), Category);
+					}
+					catch (Exception exc)
+					{
+						Interaction.MsgBox(exc.Message, MsgBoxStyle.OkOnly);
+						return;
+					}
 					
 					for (MyJ = 0; MyJ <= Math.Round(((double) Categories.Length / 5) - 1); MyJ = MyJ + 1)
 					{
@@ -458,16 +466,16 @@ namespace ShortcutsOnCategories
 					}
 					else if (Operators.ConditionalCompareObjectEqual(Categories[MyJ, 3], ListBox1.SelectedItem, false))
 					{
-						if (CheckedListBox1.FindString(Categories[MyJ, 0]) > -1)
-							CheckedListBox1.SetItemChecked(CheckedListBox1.FindString(Categories[MyJ, 0]), true);
+						if (CheckedListBox1.FindStringExact(Categories[MyJ, 0]) > -1)
+							CheckedListBox1.SetItemChecked(CheckedListBox1.FindStringExact(Categories[MyJ, 0]), true);
 						else
 						{
 							this.CheckedListBox1.Items.Add(Categories[MyJ, 0]);
-							CheckedListBox1.SetItemChecked(CheckedListBox1.FindString(Categories[MyJ, 0]), true);
+							CheckedListBox1.SetItemChecked(CheckedListBox1.FindStringExact(Categories[MyJ, 0]), true);
 						}
 					}
-					else if (CheckedListBox1.FindString(Categories[MyJ, 0]) > -1 & ListBox1.FindString(Categories[MyJ, 0]) < 0)
-						CheckedListBox1.SetItemChecked(CheckedListBox1.FindString(Categories[MyJ, 0]), false);
+					else if (CheckedListBox1.FindStringExact(Categories[MyJ, 0]) > -1 & ListBox1.FindStringExact(Categories[MyJ, 0]) < 0)
+						CheckedListBox1.SetItemChecked(CheckedListBox1.FindStringExact(Categories[MyJ, 0]), false);
 					// The bar runs 0 to the row count and MyJ stays below it, so Value is always
 					// in range.
 					ProgressBar1.Value = MyJ;
@@ -623,7 +631,7 @@ namespace ShortcutsOnCategories
 					
 					// When the moved item is itself a category folder, its Desktop.ini is removed
 					// once no subfolders remain, and the folder is removed once it is empty.
-					if (Categories[MyJ, 0] != null && ListBox1.FindString(Categories[MyJ, 0]) > -1)
+					if (Categories[MyJ, 0] != null && ListBox1.FindStringExact(Categories[MyJ, 0]) > -1)
 					{
 						string MyCategory = FileSystem.Dir(Categories[MyJ, 1] + Categories[MyJ, 0] + "\\", FileAttribute.Directory);
 						if (Operators.CompareString(MyCategory, null, false) == 0 & My.MyProject.Computer.FileSystem.FileExists(Categories[MyJ, 1] + Categories[MyJ, 0] + "\\Desktop.ini"))

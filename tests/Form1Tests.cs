@@ -104,30 +104,31 @@ namespace ShortcutsOnCategories.Tests
 		public void StartListsCategoriesAndTheEntriesOfBothMenus()
 		{
 			Make(Common, "a.lnk", "Folder/inner.lnk", "Графика/b.lnk", "Work/w.lnk");
-			Make(User, "a.lnk", "u.lnk");
+			Make(User, "a.lnk", "u.lnk", "Fold/f.lnk");
 			Start("Work");
 
 			Assert.Equal(new[] { "Офисные", "Утилиты", "Мультимедиа", "Мои игры", "Интернет", "Развлечения", "Программирование", "Графика", "Безопасность", "Разное", "Work" }, Categories());
-			Assert.Equal(new[] { "a.lnk", "Folder", "u.lnk" }, Entries());
+			Assert.Equal(new[] { "a.lnk", "Fold", "Folder", "u.lnk" }, Entries());
 			Assert.Equal("Офисные", Find<ListBox>("ListBox1").SelectedItem);
 		}
 
 		[Fact]
 		public void SelectingACategoryChecksItsEntriesAndCheckingSetsTheirTarget()
 		{
-			Make(Common, "a.lnk", "Графика/b.lnk");
+			Make(Common, "Web/w.lnk", "Web Browser.lnk", "Графика/b.lnk");
 			Start();
-			Check("a.lnk", true);
+			Check("Web", true);
 
 			Select("Графика");
-			Assert.Equal(new[] { "b.lnk" }, Entries());
+			Assert.Equal(new[] { "b.lnk", "Web Browser.lnk" }, Entries());
 			Assert.True(Checked("b.lnk"));
 			Check("b.lnk", false);
-			Assert.Equal("Офисные", Target("a.lnk", Common));
+			Assert.Equal("Офисные", Target("Web", Common));
 			Assert.Equal("", Target("b.lnk", Common));
 
 			Select("Офисные");
-			Assert.True(Checked("a.lnk"));
+			Assert.True(Checked("Web"));
+			Assert.False(Checked("Web Browser.lnk"));
 			Assert.False(Checked("b.lnk"));
 		}
 
@@ -172,27 +173,30 @@ namespace ShortcutsOnCategories.Tests
 			Assert.Equal("Проекты", Find<ListBox>("ListBox1").SelectedItem);
 			Assert.Contains("Проекты", File.ReadAllText(Ini));
 
-			List<string> said = Answer(new string('Я', 41), "OK", "Графика", "OK");
+			List<string> said = Answer(new string('Я', 41), "OK", "Офисные", "OK", "Граф");
 			Find<Button>("Dobavit_kategoriu").PerformClick();
 			Find<Button>("Dobavit_kategoriu").PerformClick();
-			Assert.Equal(new[] { "Введите новую категорию", "Не рекомендуется название категории более 40 символов", "Введите новую категорию", "Категория \"Графика\" уже существует" }, said);
-			Assert.Equal(11, Categories().Count);
+			Find<Button>("Dobavit_kategoriu").PerformClick();
+			Assert.Equal(new[] { "Введите новую категорию", "Не рекомендуется название категории более 40 символов", "Введите новую категорию", "Категория \"Офисные\" уже существует", "Введите новую категорию" }, said);
+			Assert.Equal(new[] { "Проекты", "Граф" }, Categories().Skip(10));
 		}
 
 		[Fact]
 		public void RenamingACategoryRenamesItsFolderInPlace()
 		{
 			Make(Common, "a.lnk", "Work/w.lnk");
-			Start("Work", "Home");
+			Start("Work", "Jobs");
 			Select("Work");
 
-			Answer("Job");
+			List<string> said = Answer("Офисные", "OK", "Job");
+			Find<Button>("IzmenitImyCategiry").PerformClick();
+			Assert.Equal("Категория \"Офисные\" уже существует", said.Last());
 			Find<Button>("IzmenitImyCategiry").PerformClick();
 
 			Assert.True(File.Exists(Path.Combine(Common, "Job", "w.lnk")));
 			Assert.False(Directory.Exists(Path.Combine(Common, "Work")));
 			Assert.False(Directory.Exists(Path.Combine(User, "Job")));
-			Assert.Equal(new[] { "Job", "Home" }, Categories().Skip(10));
+			Assert.Equal(new[] { "Job", "Jobs" }, Categories().Skip(10));
 			Assert.Equal("Job", Find<ListBox>("ListBox1").SelectedItem);
 			Assert.True(Checked("w.lnk"));
 			Assert.False(Checked("a.lnk"));
@@ -239,6 +243,7 @@ namespace ShortcutsOnCategories.Tests
 			List<string> said = Answer("OK");
 			Find<Button>("F1").PerformClick();
 			Assert.StartsWith("Выбираем категорию", said.Single());
+			Assert.Equal(form.MyPath[2] + "Shortcut On Categories\\ShOC.chm", form.HelpProvider1.HelpNamespace);
 		}
 
 		[Fact]
