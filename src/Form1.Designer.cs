@@ -418,7 +418,7 @@ namespace ShortcutsOnCategories
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler __EventHandler = new EventHandler(Vipolnit_Click);
+				EventHandler __EventHandler = new EventHandler(Vypolnit_Click);
 				if (_Vypolnit != null)
 				{
 					_Vypolnit.Click -= __EventHandler;

@@ -540,7 +540,7 @@ namespace ShortcutsOnCategories
 			
 		}
 		
-		private void Vipolnit_Click(Object sender, EventArgs e)
+		private void Vypolnit_Click(Object sender, EventArgs e)
 		{
 			if (Interaction.MsgBox("Чтобы выполнить изменения нажмите \"Да\"", MsgBoxStyle.YesNo, "Вопрос") == MsgBoxResult.Yes)
 			{

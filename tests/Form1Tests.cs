@@ -133,7 +133,7 @@ namespace ShortcutsOnCategories.Tests
 		}
 
 		[Fact]
-		public void VipolnitMovesEntriesIntoTheCategoryFolderUnderTheirRoot()
+		public void VypolnitMovesEntriesIntoTheCategoryFolderUnderTheirRoot()
 		{
 			Make(Common, "one.lnk", "Dir1/inner.lnk", "Графика/b.lnk");
 			Make(User, "two.lnk");
