@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
@@ -71,13 +70,13 @@ namespace ShortcutsOnCategories
 				
 				// "Failed" is passed as the default, so a missing key or section comes back as
 				// this same word.
-				if (Strings.Left(RetVal, 6) != System.Convert.ToString("Failed"))
+				if (Strings.Left(RetVal, 6) != "Failed")
 				{
 					return Strings.Left(Strings.RTrim(RetVal), Strings.Len(Strings.RTrim(RetVal)) - 1);
 				}
 				else
 				{
-					return System.Convert.ToString("Failed");
+					return "Failed";
 				}
 				
 			}
@@ -85,7 +84,7 @@ namespace ShortcutsOnCategories
 			{
 				Interaction.MsgBox(e.Message, MsgBoxStyle.OkOnly);
 				Debugger.Break();
-				return System.Convert.ToString("Failed");
+				return "Failed";
 			}
 		}
 		
@@ -135,7 +134,7 @@ namespace ShortcutsOnCategories
 			
 			int C = ListBox1.Items.Count;
 			
-			MyPath[0] = System.Convert.ToString(My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "Common Programs", null) + "\\");
+			MyPath[0] = My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "Common Programs", null) + "\\";
 			MyPath[1] = My.MyProject.Computer.FileSystem.SpecialDirectories.Programs + "\\";
 			MyPath[2] = My.MyProject.Computer.FileSystem.SpecialDirectories.ProgramFiles + "\\";
 			
@@ -165,7 +164,7 @@ namespace ShortcutsOnCategories
 				for (MyK = 0; MyK <= C; MyK = MyK + 1)
 				{
 					if (MyK != C)
-						Category = System.Convert.ToString(ListBox1.Items[MyK] + "\\");
+						Category = ListBox1.Items[MyK] + "\\";
 					else
 					{
 						Category = "";
@@ -252,7 +251,7 @@ namespace ShortcutsOnCategories
 			
 			for (MyJ = 0; MyJ <= ListBox1.Items.Count - 1; MyJ = MyJ + 1)
 			{
-				CheckedListBox1.Items.Remove(RuntimeHelpers.GetObjectValue(ListBox1.Items[MyJ]));
+				CheckedListBox1.Items.Remove(ListBox1.Items[MyJ]);
 			}
 			
 			// Selecting the first category runs ListBox1_SelectedIndexChanged, which checks items
@@ -313,7 +312,7 @@ namespace ShortcutsOnCategories
 						if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectEqual(Strings.Trim(Categories[MyJ, 2]), ListBox1.SelectedItem, false), Operators.CompareObjectNotEqual(Strings.Trim(Categories[MyJ, 3]), ListBox1.SelectedItem, false))))
 							Categories[MyJ, 3] = "";
 					}
-					ListBox1.Items.Remove(RuntimeHelpers.GetObjectValue(ListBox1.SelectedItem));
+					ListBox1.Items.Remove(ListBox1.SelectedItem);
 					ListBox1.SelectedIndex = 0;
 					
 				}
@@ -373,11 +372,11 @@ namespace ShortcutsOnCategories
 					// When a folder can't take the new name, the error is shown and the category keeps its name.
 					try
 					{
-						if (My.MyProject.Computer.FileSystem.DirectoryExists(System.Convert.ToString(MyPath[0] + ListBox1.SelectedItem)))
-							My.MyProject.Computer.FileSystem.RenameDirectory(System.Convert.ToString(MyPath[0] + ListBox1.SelectedItem), Category);
+						if (My.MyProject.Computer.FileSystem.DirectoryExists(MyPath[0] + ListBox1.SelectedItem))
+							My.MyProject.Computer.FileSystem.RenameDirectory(MyPath[0] + ListBox1.SelectedItem, Category);
 						
-						if (My.MyProject.Computer.FileSystem.DirectoryExists(System.Convert.ToString(MyPath[1] + ListBox1.SelectedItem)))
-							My.MyProject.Computer.FileSystem.RenameDirectory(System.Convert.ToString(MyPath[1] + ListBox1.SelectedItem), Category);
+						if (My.MyProject.Computer.FileSystem.DirectoryExists(MyPath[1] + ListBox1.SelectedItem))
+							My.MyProject.Computer.FileSystem.RenameDirectory(MyPath[1] + ListBox1.SelectedItem, Category);
 					}
 					catch (Exception exc)
 					{
@@ -410,7 +409,7 @@ namespace ShortcutsOnCategories
 					for (MyJ = 0; MyJ <= ListBox1.Items.Count - 1; MyJ = MyJ + 1)
 					{
 						CountList = CheckedListBox1.Items.Count - 1;
-						CheckedListBox1.Items.Remove(RuntimeHelpers.GetObjectValue(ListBox1.Items[MyJ]));
+						CheckedListBox1.Items.Remove(ListBox1.Items[MyJ]);
 						CountList = CountList - 1;
 					}
 					
@@ -561,19 +560,19 @@ namespace ShortcutsOnCategories
 						// The source path is the root plus the current folder (column 4, empty for
 						// items at the root) plus the item name; a directory item is copied then
 						// deleted, a file is copied over any existing target then deleted.
-						if ((FileSystem.GetAttr(System.Convert.ToString(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0])) & FileAttribute.Directory) == FileAttribute.Directory)
+						if ((FileSystem.GetAttr(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0]) & FileAttribute.Directory) == FileAttribute.Directory)
 						{
 							// Creating the item's own folder inside the category also creates the
 							// category folder when it is missing.
 							if (!My.MyProject.Computer.FileSystem.DirectoryExists(Categories[MyJ, 1] + Categories[MyJ, 3]))
 								My.MyProject.Computer.FileSystem.CreateDirectory(Categories[MyJ, 1] + Categories[MyJ, 3] + "\\" + Categories[MyJ, 0]);
-							My.MyProject.Computer.FileSystem.CopyDirectory(System.Convert.ToString(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0]), Categories[MyJ, 1] + Categories[MyJ, 3] + "\\" + Categories[MyJ, 0], true);
-							My.MyProject.Computer.FileSystem.DeleteDirectory(System.Convert.ToString(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0]), Microsoft.VisualBasic.FileIO.DeleteDirectoryOption.DeleteAllContents);
+							My.MyProject.Computer.FileSystem.CopyDirectory(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0], Categories[MyJ, 1] + Categories[MyJ, 3] + "\\" + Categories[MyJ, 0], true);
+							My.MyProject.Computer.FileSystem.DeleteDirectory(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0], Microsoft.VisualBasic.FileIO.DeleteDirectoryOption.DeleteAllContents);
 						}
 						else
 						{
-							My.MyProject.Computer.FileSystem.CopyFile(System.Convert.ToString(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0]), Categories[MyJ, 1] + Categories[MyJ, 3] + "\\" + Categories[MyJ, 0], true);
-							My.MyProject.Computer.FileSystem.DeleteFile(System.Convert.ToString(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0]));
+							My.MyProject.Computer.FileSystem.CopyFile(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0], Categories[MyJ, 1] + Categories[MyJ, 3] + "\\" + Categories[MyJ, 0], true);
+							My.MyProject.Computer.FileSystem.DeleteFile(Categories[MyJ, 1] + Interaction.IIf((Categories[MyJ, 4].Length > 0), Categories[MyJ, 4] + "\\", "") + Categories[MyJ, 0]);
 						}
 						
 						// An empty target means the item went back to the root of the menu, so no
@@ -737,7 +736,7 @@ namespace ShortcutsOnCategories
 		{
 			
 			char[] MyTrim = {'C'};
-			string MyValue = CheckBox1.Text.ToString();
+			string MyValue = CheckBox1.Text;
 			MyValue.Trim(MyTrim);
 		}
 	}
