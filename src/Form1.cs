@@ -132,8 +132,6 @@ namespace ShortcutsOnCategories
 			
 			MyCountItems = ListBox1.Items.Count;
 			
-			int C = ListBox1.Items.Count;
-			
 			MyPath[0] = My.MyProject.Computer.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "Common Programs", null) + "\\";
 			MyPath[1] = My.MyProject.Computer.FileSystem.SpecialDirectories.Programs + "\\";
 			MyPath[2] = My.MyProject.Computer.FileSystem.SpecialDirectories.ProgramFiles + "\\";
@@ -159,11 +157,11 @@ namespace ShortcutsOnCategories
 			MyJ = 0;
 			do
 			{
-				// Index C is one past the last category and stands for the menu root itself, so
-				// the root is scanned along with every category folder.
-				for (MyK = 0; MyK <= C; MyK = MyK + 1)
+				// Index MyCountItems is one past the last category and stands for the menu root
+				// itself, so the root is scanned along with every category folder.
+				for (MyK = 0; MyK <= MyCountItems; MyK = MyK + 1)
 				{
-					if (MyK != C)
+					if (MyK != MyCountItems)
 						Category = ListBox1.Items[MyK] + "\\";
 					else
 					{
@@ -196,9 +194,9 @@ namespace ShortcutsOnCategories
 			MyJ = 0;
 			do
 			{
-				for (MyK = 0; MyK <= C; MyK = MyK + 1)
+				for (MyK = 0; MyK <= MyCountItems; MyK = MyK + 1)
 				{
-					if (MyK != C)
+					if (MyK != MyCountItems)
 						Category = System.Convert.ToString(ListBox1.Items[MyK]);
 					else
 					{
@@ -327,8 +325,6 @@ namespace ShortcutsOnCategories
 		private void Form1_Closing(Object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			
-			System.Text.Encoding a = System.Text.Encoding.ASCII;
-			
 			MyCountItems = ListBox1.Items.Count;
 			
 			// The count was just reset to the list size, so this test always holds and the file is
@@ -337,7 +333,7 @@ namespace ShortcutsOnCategories
 			{
 				// The INI is emptied and then gets only the user categories, from index
 				// MyCountCategoryDefault to the end, one per line without quotes.
-				My.MyProject.Computer.FileSystem.WriteAllText(PathINI + IniF, "", false, a);
+				My.MyProject.Computer.FileSystem.WriteAllText(PathINI + IniF, "", false, System.Text.Encoding.ASCII);
 				FileSystem.FileOpen(1, PathINI + IniF, OpenMode.Append, OpenAccess.Default, OpenShare.Default, -1);
 				MyCountItems = ListBox1.Items.Count - 1;
 				for (int I = MyCountCategoryDefault; I <= MyCountItems; I = I + 1)
